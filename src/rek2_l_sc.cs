@@ -1,0 +1,29 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the name of the game picked by Ana.rek2_no, refreshed every frame.
+/// </summary>
+public class rek2_l_sc : MonoBehaviour
+{
+
+    UILabel uit;
+    int gameno;
+	// Use this for initialization
+	void Start () {
+
+        uit = gameObject.GetComponent<UILabel>();
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+
+        gameno = Ana.rek2_no;
+
+
+        uit.text = Ana.mygames_labels[gameno];
+
+
+	}
+}

@@ -1,0 +1,45 @@
+using UnityEngine;
+
+/// <summary>
+/// Opens the Play Store page of the game in slot 3 and counts the click.
+/// </summary>
+public class rek3_tik_sc : MonoBehaviour
+{
+
+    // Use this for initialization
+    void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+
+    void OnClick()
+    {
+
+        // The stored address must be a bare package id, since only this prefix is added.
+        string s1 = "market://details?id=";
+
+        string s2 = Ana.mygames_adres[Ana.rek3_no];
+
+        string s3 = s1 + s2;
+
+        Ana.tiklar[Ana.rek3_no] += 1;
+        Application.OpenURL(s3);
+
+
+        try
+        {
+            // The label joins the package id and the level number with no separator.
+            SA_Singleton<AndroidGoogleAnalytics>.instance.SendEvent("myrek_3", Ana.mygames_adres[Ana.rek3_no] + Ana.lev_i.ToString(), SystemInfo.deviceModel);
+        }
+        catch (System.Exception ex)
+        {
+            Debug.Log(ex.ToString());
+        }
+
+    }
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the name of the game picked by Ana.rek4_no, refreshed every frame.
+/// </summary>
+public class rek4_l_sc : MonoBehaviour
+{
+
+    UILabel uit;
+    int gameno;
+	// Use this for initialization
+	void Start () {
+
+        uit = gameObject.GetComponent<UILabel>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+        gameno = Ana.rek4_no;
+
+        uit.text = Ana.mygames_labels[gameno];
+
+
+	}
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the name of the game picked by Ana.rek5_no, refreshed every frame.
+/// </summary>
+public class rek5_l_sc : MonoBehaviour
+{
+
+    UILabel uit;
+
+    int gameno;
+	// Use this for initialization
+	void Start () {
+
+        uit = gameObject.GetComponent<UILabel>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+        gameno = Ana.rek5_no;
+
+        uit.text = Ana.mygames_labels[gameno];
+
+
+	}
+}

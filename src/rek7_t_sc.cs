@@ -1,0 +1,24 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the logo of the game picked by Ana.rek7_no every frame.
+/// </summary>
+public class rek7_t_sc : MonoBehaviour
+{
+
+    UITexture uit;
+    int gameno;
+	// Use this for initialization
+	void Start () {
+
+        uit = gameObject.GetComponent<UITexture>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+        gameno = Ana.rek7_no;
+
+        uit.mainTexture = Ana.mygames_texs[gameno];
+	}
+}
