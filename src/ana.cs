@@ -775,6 +775,8 @@ public static class Ana
                     Slider_grafik_sets = GameObject.Find("Slider_grafik_sets").GetComponent<UISlider>();
                     Slider_music2_sets = GameObject.Find("Slider_music2_sets").GetComponent<UISlider>();
                     Slider_sound2_sets = GameObject.Find("Slider_sound2_sets").GetComponent<UISlider>();
+                    uipoplist_play_tempo = GameObject.Find("Popup_play_tempo").GetComponent<UIPopupList>();
+                    uipoplist_pause_cam = GameObject.Find("Popup_pause_cam").GetComponent<UIPopupList>();
                     //
                     hpLabel1 = GameObject.Find("hpLabel1").GetComponent<UILabel>();
                     hpLabel2 = GameObject.Find("hpLabel2").GetComponent<UILabel>();
@@ -1861,7 +1863,7 @@ public static class Ana
                 aria2Writer.Write(last_lev_no, "last_lev_no");
 
                 uint i = lev_i;
-                if (i == 119)
+                if (i == 39)
                 {
                     aria2Writer.Write(levs[i].stars, "lev_stars" + i.ToString());
                     aria2Writer.Write(levs[i].rekor_puan, "high_score" + i.ToString());
@@ -1930,12 +1932,31 @@ public static class Ana
     }
 
     //------------------------------------------------------------------------------
+    /// <summary>
+    /// Picks the games of slots 1 to 3: the first favours the games clicked least, and the others
+    /// differ from the ones before them where rek_toplam allows.
+    /// </summary>
     public static void Rek123()
     {
+        rek1_no = Rand1();
+        rek2_no = Rand2();
+        while (rek_toplam > 1 && rek2_no == rek1_no) rek2_no = Rand2();
+        rek3_no = Rand2();
+        while (rek_toplam > 2 && (rek3_no == rek1_no || rek3_no == rek2_no)) rek3_no = Rand2();
     }
     //------------------------------------------------------------------------------
+    /// <summary>
+    /// The same for slots 4 to 7.
+    /// </summary>
     public static void Rek4567()
     {
+        rek4_no = Rand1();
+        rek5_no = Rand2();
+        while (rek_toplam > 1 && rek5_no == rek4_no) rek5_no = Rand2();
+        rek6_no = Rand2();
+        while (rek_toplam > 2 && (rek6_no == rek4_no || rek6_no == rek5_no)) rek6_no = Rand2();
+        rek7_no = Rand2();
+        while (rek_toplam > 3 && (rek7_no == rek4_no || rek7_no == rek5_no || rek7_no == rek6_no)) rek7_no = Rand2();
     }
     //------------------------------------------------------------------------------
     private static int Rand1()

@@ -32,6 +32,7 @@ public class mygames_sc : MonoBehaviour {
         Ana.rek_toplam = toplam;
 
         Ana.Rek123();
+        Ana.Rek4567();
 	
 	}
 	

@@ -322,7 +322,7 @@ public class takip_aaaa : MonoBehaviour
             }
             if (Ana.fps_b) zeh_rot = 0.0f;
 
-            crot.x = Ana.Aci180(crot.x + camrotx);
+            crot.x = Ana.Aci180(crot.x + zeh_rot);
 
             crot1 = Ana.Aci180(crot1);
 

@@ -17,6 +17,8 @@ public class tex4_sc : MonoBehaviour
     void OnPress(bool isDown)
     {
         // Run starts on press and stops on release, so running lasts while held.
+        // aaaa.Multi keeps running each frame while ctrl_run_b is set, and stops the run without it.
+        Ana.ctrl_run_b = isDown;
         if (isDown) Ana.aaaa.SendMessage("BtRun");
         else Ana.aaaa.SendMessage("NotRun");
     }
