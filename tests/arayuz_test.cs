@@ -204,6 +204,7 @@ public class arayuz_test
     [Fact]
     public void SlotsShowDifferentGamesAndAClickOpensOne()
     {
+        GameObject.Find("mygames").SendMessage("Start");
         EngineLoop.Frame();
         int[] slot = { Ana.rek1_no, Ana.rek2_no, Ana.rek3_no, Ana.rek4_no, Ana.rek5_no, Ana.rek6_no, Ana.rek7_no };
         Assert.Equal(3, slot.Take(3).Distinct().Count());
@@ -223,7 +224,6 @@ public class arayuz_test
     [Fact]
     public void FirstSlotsFavourTheGameClickedLeastAndOneGameFillsAll()
     {
-        int[] tiklar = Ana.tiklar;
         Ana.tiklar = new int[] { 5, 0, 5, 5 };
         Ana.Rek123();
         Ana.Rek4567();
@@ -236,9 +236,6 @@ public class arayuz_test
         Ana.Rek4567();
         Assert.Equal(0, Ana.rek3_no + Ana.rek7_no);
 
-        Ana.rek_toplam = 4;
-        Ana.tiklar = tiklar;
-        Ana.Rek123();
-        Ana.Rek4567();
+        GameObject.Find("mygames").SendMessage("Start");
     }
 }

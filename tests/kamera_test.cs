@@ -46,6 +46,22 @@ public class kamera_test
     }
 
     [Fact]
+    public void FirstPersonViewSitsAtTheHeadAndKeepsThePlayersPitch()
+    {
+        ortak.Oyna(0);
+        Input.keys.Add("f");
+        EngineLoop.Frames(30);
+        Input.keys.Clear();
+        Assert.True(Ana.fps_b);
+        Vector3 p = Ana.aaaa.transform.position, c = Ana.play_cam.transform.position;
+        // 2.4 up and 2.25 forward of the smallest dinosaur, which faces toward -Z.
+        Assert.Equal(p.x, c.x, 3);
+        Assert.Equal(p.y + 2.4f, c.y, 3);
+        Assert.Equal(p.z - 2.25f, c.z, 3);
+        Assert.Equal(0f, Ana.Aci180(Ana.play_cam.transform.rotation.eulerAngles.x), 2);
+    }
+
+    [Fact]
     public void JoystickTiltIsClamped()
     {
         Transform joy = Ana.joy_go.transform;
