@@ -239,10 +239,11 @@ namespace UnityEngine
 		{
 			foreach (MonoBehaviour b in Live())
 			{
-				if (b.started == starting) continue;
+				// An earlier call this frame may have disabled it; its Start then waits until it is live again.
+				if (b.started == starting || !b.enabled || !b.gameObject.activeInHierarchy) continue;
 				if (starting) b.started = true;
 				MethodInfo m = Method(b.GetType(), name);
-				if (m != null && b.enabled && b.gameObject.activeInHierarchy) m.Invoke(b, BindingFlags.DoNotWrapExceptions, null, null, null);
+				if (m != null) m.Invoke(b, BindingFlags.DoNotWrapExceptions, null, null, null);
 			}
 		}
 
