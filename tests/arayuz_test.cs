@@ -118,7 +118,7 @@ public class arayuz_test
         {
             EngineLoop.Frame();
             Assert.InRange(su.position.y, Ana.su_y, Ana.su_y + 0.05f);
-            enust = Mathf.Abs(enust) > 0f ? System.Math.Max(enust, su.position.y) : su.position.y;
+            enust = System.Math.Max(enust, su.position.y);
         }
         Assert.True(enust > Ana.su_y);
 
