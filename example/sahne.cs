@@ -28,7 +28,7 @@ public static class sahne
         Nesne("MainCamera", null, typeof(Camera), typeof(takip_aaaa));
         Nesne("CameraMenu", null, typeof(UICamera));
         Nesne("aaa", null, typeof(zems));
-        GameObject oyuncu = Nesne("aaaa", null, typeof(Rigidbody), typeof(aaaa));
+        GameObject oyuncu = Nesne("aaaa", null, typeof(Rigidbody), typeof(Renderer), typeof(aaaa));
         oyuncu.GetComponent<Rigidbody>().mass = 30f;
         oyuncu.GetComponent<aaaa>().texs = Dokular("radar", 30);
         foreach (string ad in ("aaaaBas GIANT_VIPER1 yilannokta sharknokta Shark sherknokta Sherk go_admob cubex0 cubex1"

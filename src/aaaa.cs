@@ -143,6 +143,8 @@ public class aaaa : MonoBehaviour {
 
         deathExp_ps = GameObject.Find("HitEffect4Flash").GetComponent("ParticleSystem") as ParticleSystem;
 
+        rende = GetComponentInChildren<Renderer>();
+
 
 
 
@@ -208,8 +210,7 @@ public class aaaa : MonoBehaviour {
 
         if (Ana.snake_die)
         {
-            // rende is never assigned here, so this line relies on the field being set elsewhere
-            // before snake_die becomes true.
+            // rende, the player's renderer found in Start, is hidden while snake_die is set.
             rende.enabled = false;
         }
 
@@ -1086,15 +1087,16 @@ public class aaaa : MonoBehaviour {
 
 
         // Tilt steering applies unless |x| fell by more than 0.03 since last frame, so a quick
-        // move back toward level is ignored for that frame. The Y block below uses the same
-        // deltaX; deltaY is computed but unused.
+        // move back toward level is ignored for that frame. The Y block below does the same with
+        // deltaY.
         if (deltaX > -0.03f)
         {
 
 
 
             // Scale: tilt × 20, then sensitivity. set_sensor 0 gives ×0.5, 0.5 gives ×1, and 1
-            // gives ×2. Flooring gives whole-number steps, so the smallest movements are dropped.
+            // gives ×2. Truncating toward zero gives whole-number steps, so the smallest movements
+            // either way are dropped.
             accelX2 = accelX * BASOYNATACI;
 
             if (Ana.set_sensor < 0.5f)
@@ -1110,7 +1112,7 @@ public class aaaa : MonoBehaviour {
 
 
 
-            accelX2 = Mathf.FloorToInt(accelX2);
+            accelX2 = (int)accelX2;
             if (Mathf.Abs(accelX2) > 0)
             {
                 if (Ana.m_aaaa == 0)
@@ -1143,7 +1145,7 @@ public class aaaa : MonoBehaviour {
 
         accelY_z = accelY;
 
-        if (deltaX > -0.03f)
+        if (deltaY > -0.03f)
         {
             accelY2 = accelY * BASOYNATACI;
 
@@ -1158,7 +1160,7 @@ public class aaaa : MonoBehaviour {
                 accelY2 *= Ana.set_sensor / 0.5f;
             }
 
-            accelY2 = Mathf.FloorToInt(accelY2);
+            accelY2 = (int)accelY2;
             accelY2 = accelY2 * 0.4f;
             YukAs(accelY2);
         }

@@ -71,6 +71,12 @@ public class oyuncu_test
         EngineLoop.Frames(10);
         Input.acceleration = Vector3.zero;
         Assert.InRange(Yon(), 192.5f, 192.7f);
+
+        // Under one whole step, -0.4 here, a tilt to the left is dropped as one to the right is.
+        Input.acceleration = new Vector3(-0.02f, 0f, 0f);
+        EngineLoop.Frames(10);
+        Input.acceleration = Vector3.zero;
+        Assert.InRange(Yon(), 192.5f, 192.7f);
     }
 
     [Fact]
@@ -112,6 +118,17 @@ public class oyuncu_test
         Input.keys.Clear();
         Assert.Equal(2u, Ana.m_aaaa);
         Assert.Equal(p.z, Konum().z, 3);
+    }
+
+    [Fact]
+    public void SnakeDeathHidesThePlayer()
+    {
+        Renderer r = Ana.aaaa.GetComponentInChildren<Renderer>();
+        Ana.snake_die = true;
+        EngineLoop.Frame();
+        Assert.False(r.enabled);
+        Ana.aaaa.SendMessage("Imp");
+        r.enabled = true;
     }
 
     [Fact]
