@@ -141,7 +141,7 @@ public class aaaa : MonoBehaviour {
         Ana.m_aaaa = 0;
 
 
-        deathExp_ps = GameObject.Find("HitEffect4Flash").GetComponent("ParticleSystem") as ParticleSystem;
+        deathExp_ps = GameObject.Find("HitEffect4Flash").GetComponent<ParticleSystem>();
 
         rende = GetComponentInChildren<Renderer>();
 

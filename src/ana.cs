@@ -668,9 +668,9 @@ public static class Ana
 
 
                     //
-                    play_cam = GameObject.Find("MainCamera").GetComponent("Camera") as Camera;
-                    uicam = GameObject.Find("CameraMenu").GetComponent("UICamera") as UICamera;
-                    zems_ana = GameObject.Find("aaa").GetComponent("zems") as zems;
+                    play_cam = GameObject.Find("MainCamera").GetComponent<Camera>();
+                    uicam = GameObject.Find("CameraMenu").GetComponent<UICamera>();
+                    zems_ana = GameObject.Find("aaa").GetComponent<zems>();
                 //
                 aaaa = GameObject.Find("aaaa");
                 aaaaBas = GameObject.Find("aaaaBas");
@@ -824,7 +824,7 @@ public static class Ana
                     my_admob_go = GameObject.Find("go_admob");
 
                     //
-                    bloodEff_ps = GameObject.Find("HitEffect1Flash").GetComponent("ParticleSystem") as ParticleSystem;
+                    bloodEff_ps = GameObject.Find("HitEffect1Flash").GetComponent<ParticleSystem>();
 
                 sprite_en_01= GameObject.Find("sprite_en_01").GetComponent<UISprite>();
                 sprite_en_02 = GameObject.Find("sprite_en_02").GetComponent<UISprite>();
@@ -1097,7 +1097,7 @@ public static class Ana
         secili_arazi = levs[no].arazi;
         // t must point to the selected terrain before PosRandom is called in the loop below,
         // because PosRandom samples heights from t.
-        t = GameObject.Find(secili_arazi).GetComponent("Terrain") as Terrain;
+        t = GameObject.Find(secili_arazi).GetComponent<Terrain>();
         //zaman
         gorev_m = levs[no].gorev_m;
         gorev_h = levs[no].gorev_h;
@@ -1233,7 +1233,7 @@ public static class Ana
         }
         // The name must match a scene object with a Terrain component. This is the same name later
         // used by secili_arazi.
-        Terrain tt = GameObject.Find(s).GetComponent("Terrain") as Terrain;
+        Terrain tt = GameObject.Find(s).GetComponent<Terrain>();
         tt.SendMessage("Imp");
         tt.transform.position = new Vector3(
             tt.transform.position.x,
@@ -1248,7 +1248,7 @@ public static class Ana
     /// </summary>
     private static Vector3 YukseklikleKonumdan(Vector2 vv)
     {
-        t = GameObject.Find(secili_arazi).GetComponent("Terrain") as Terrain;
+        t = GameObject.Find(secili_arazi).GetComponent<Terrain>();
         Vector3 ss = new Vector3(vv.x, -TX, vv.y);
         //
         float yy = ss.y + t.SampleHeight(ss);
@@ -1302,7 +1302,7 @@ public static class Ana
     public static float TerH(float x, float z)
     {
         //x-z -dan t den yukseklige bakiyor
-        t = GameObject.Find(secili_arazi).GetComponent("Terrain") as Terrain;
+        t = GameObject.Find(secili_arazi).GetComponent<Terrain>();
         if (x < -THLIM) x = -THLIM; if (z < -THLIM) z = -THLIM; if (x > THLIM) x = THLIM; if (z > THLIM) z = THLIM;
         Vector3 ss = new Vector3(x, 0 - TX, z);
         //
