@@ -34,9 +34,6 @@ public class rn6_sc : MonoBehaviour
                 a = -Ana.aaaa.transform.position.x + Ana.rn[6].pos.x;
                 b = -Ana.aaaa.transform.position.z + Ana.rn[6].pos.z;
 
-                a *= 1;
-                b *= 1;
-
                 a *= tmes;
                 b *= tmes;
 
@@ -48,9 +45,6 @@ public class rn6_sc : MonoBehaviour
             {
                 a = -Ana.aaaa.transform.position.x + Ana.rn[6].pos.x;
                 b = -Ana.aaaa.transform.position.z + Ana.rn[6].pos.z;
-
-                a *= 1;
-                b *= 1;
                 transform.localPosition = new Vector3(a, b, 0);
             }
 

@@ -33,9 +33,6 @@ public class rn8_sc : MonoBehaviour
                 a = -Ana.aaaa.transform.position.x + Ana.rn[8].pos.x;
                 b = -Ana.aaaa.transform.position.z + Ana.rn[8].pos.z;
 
-                a *= 1;
-                b *= 1;
-
                 a *= tmes;
                 b *= tmes;
 
@@ -47,9 +44,6 @@ public class rn8_sc : MonoBehaviour
             {
                 a = -Ana.aaaa.transform.position.x + Ana.rn[8].pos.x;
                 b = -Ana.aaaa.transform.position.z + Ana.rn[8].pos.z;
-
-                a *= 1;
-                b *= 1;
                 transform.localPosition = new Vector3(a, b, 0);
             }
 
