@@ -16,8 +16,6 @@ public class mygames_sc : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-        Ana.mygames_texs = new Texture[toplam];
-        // Replaces the array sized just above with a reference to logos itself.
         Ana.mygames_texs = logos;
 
         Ana.mygames_labels = new string[toplam];

@@ -7,7 +7,6 @@ public class rek1_l_sc : MonoBehaviour
 {
 
     UILabel uit;
-    int gameno;
 	// Use this for initialization
 	void Start () {
 
@@ -18,10 +17,7 @@ public class rek1_l_sc : MonoBehaviour
 	void Update () {
 
 
-        gameno = Ana.rek1_no;
-
-
-        uit.text = Ana.mygames_labels[gameno];
+        uit.text = Ana.mygames_labels[Ana.rek1_no];
 
 	}
 }

@@ -7,7 +7,6 @@ public class rek1_t_sc : MonoBehaviour
 {
 
     UITexture uit;
-    int gameno;
     // Use this for initialization
     void Start()
     {
@@ -18,8 +17,6 @@ public class rek1_t_sc : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        gameno = Ana.rek1_no;
-
-        uit.mainTexture = Ana.mygames_texs[gameno];
+        uit.mainTexture = Ana.mygames_texs[Ana.rek1_no];
     }
 }

@@ -7,7 +7,6 @@ public class rek2_l_sc : MonoBehaviour
 {
 
     UILabel uit;
-    int gameno;
 	// Use this for initialization
 	void Start () {
 
@@ -19,10 +18,7 @@ public class rek2_l_sc : MonoBehaviour
 	void Update () {
 
 
-        gameno = Ana.rek2_no;
-
-
-        uit.text = Ana.mygames_labels[gameno];
+        uit.text = Ana.mygames_labels[Ana.rek2_no];
 
 
 	}

@@ -7,7 +7,6 @@ public class rek2_t_sc : MonoBehaviour
 {
 
     UITexture uit;
-    int gameno;
 	// Use this for initialization
 
     
@@ -19,9 +18,7 @@ public class rek2_t_sc : MonoBehaviour
 	// Update is called once per frame
 	void Update () {
 
-        gameno = Ana.rek2_no;
-
-        uit.mainTexture = Ana.mygames_texs[gameno];
+        uit.mainTexture = Ana.mygames_texs[Ana.rek2_no];
 	}
 
 }

@@ -7,7 +7,6 @@ public class rek3_l_sc : MonoBehaviour
 {
 
     UILabel uit;
-    int gameno;
 	// Use this for initialization
 	void Start () {
 
@@ -17,9 +16,7 @@ public class rek3_l_sc : MonoBehaviour
 	// Update is called once per frame
 	void Update () {
 
-        gameno = Ana.rek3_no;
-
-        uit.text = Ana.mygames_labels[gameno];
+        uit.text = Ana.mygames_labels[Ana.rek3_no];
 
 
 	}

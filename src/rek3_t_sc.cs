@@ -7,7 +7,6 @@ public class rek3_t_sc : MonoBehaviour
 {
 
     UITexture uit;
-    int gameno;
 	// Use this for initialization
 	void Start () {
         uit = gameObject.GetComponent<UITexture>();
@@ -16,7 +15,6 @@ public class rek3_t_sc : MonoBehaviour
 	// Update is called once per frame
 	void Update () {
 
-        gameno = Ana.rek3_no;
-        uit.mainTexture = Ana.mygames_texs[gameno];
+        uit.mainTexture = Ana.mygames_texs[Ana.rek3_no];
 	}
 }

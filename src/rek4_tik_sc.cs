@@ -20,15 +20,9 @@ public class rek4_tik_sc : MonoBehaviour
     void OnClick()
     {
 
-        // The stored address must be a bare package id, since only this prefix is added.
-        string s1 = "market://details?id=";
-
-        string s2 = Ana.mygames_adres[Ana.rek4_no];
-
-        string s3 = s1 + s2;
-
         Ana.tiklar[Ana.rek4_no] += 1;
-        Application.OpenURL(s3);
+        // The stored address must be a bare package id, since only this prefix is added.
+        Application.OpenURL("market://details?id=" + Ana.mygames_adres[Ana.rek4_no]);
 
 
         try

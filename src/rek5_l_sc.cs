@@ -8,7 +8,6 @@ public class rek5_l_sc : MonoBehaviour
 
     UILabel uit;
 
-    int gameno;
 	// Use this for initialization
 	void Start () {
 
@@ -18,9 +17,7 @@ public class rek5_l_sc : MonoBehaviour
 	// Update is called once per frame
 	void Update () {
 
-        gameno = Ana.rek5_no;
-
-        uit.text = Ana.mygames_labels[gameno];
+        uit.text = Ana.mygames_labels[Ana.rek5_no];
 
 
 	}

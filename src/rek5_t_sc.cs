@@ -7,7 +7,6 @@ public class rek5_t_sc : MonoBehaviour
 {
 
     UITexture uit;
-    int gameno;
 	// Use this for initialization
 	void Start () {
 
@@ -17,8 +16,6 @@ public class rek5_t_sc : MonoBehaviour
 	// Update is called once per frame
 	void Update () {
 
-        gameno = Ana.rek5_no;
-
-        uit.mainTexture = Ana.mygames_texs[gameno];
+        uit.mainTexture = Ana.mygames_texs[Ana.rek5_no];
 	}
 }
