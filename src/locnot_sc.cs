@@ -8,25 +8,24 @@ public class locnot_sc : MonoBehaviour {
 
 		// Clearing first stops repeated launches from stacking duplicate reminders.
 		SA_Singleton<AndroidNotificationManager>.Instance.CancelAllLocalNotifications(); //<--- Clears All Scheduled Notifications
-		int id;
 
 		// Delays are in seconds from now, for example 7200 = 2 × 3600 = 2 hours and 93600 = 26
 		// hours.
-		id = SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 7200); //Daily -1 Shows notification after 2 hr
-		id = SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 43200); //Daily -2 Shows notification after 12 hr
-		id = SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 86400); //1 Day
-		id = SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 93600); //Daily -3 
-		id = SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 172800); //2 Day
-		id = SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 180000); //Daily -4 
-		id = SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 259200); //3 Day
-		id = SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 345600); //4 Day
-		id = SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 432000); //5 Day
+		SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 7200); //Daily -1 Shows notification after 2 hr
+		SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 43200); //Daily -2 Shows notification after 12 hr
+		SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 86400); //1 Day
+		SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 93600); //Daily -3 
+		SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 172800); //2 Day
+		SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 180000); //Daily -4 
+		SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 259200); //3 Day
+		SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 345600); //4 Day
+		SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 432000); //5 Day
 		// 604800 = 7 × 86400 seconds.
-		id = SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 604800); //7 Day
-		id = SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 864000); //10 Day
-		id = SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 1296000); //15 Day
+		SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 604800); //7 Day
+		SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 864000); //10 Day
+		SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 1296000); //15 Day
 		// 2592000 = 30 × 86400 seconds, the last reminder in the set.
-		id = SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 2592000); //30 Day
+		SA_Singleton<AndroidNotificationManager>.Instance.ScheduleLocalNotification("Hey!","Let's play next levels", 2592000); //30 Day
 
 
 
