@@ -148,8 +148,6 @@ public class aaaa : MonoBehaviour {
 
 
 
-        Ana.radar_texs= new Texture[30];
-
         Ana.radar_texs = texs;
 
 	}
@@ -436,10 +434,10 @@ public class aaaa : MonoBehaviour {
 		if (an!=0){transform.Rotate(0,0,-an);}
 		
 		if (ac>ap){transform.Rotate(-ax,0,0);}
-		if (ac<-ap){transform.Rotate((ax)/1f,0,0);}
+		if (ac<-ap){transform.Rotate(ax,0,0);}
 
 		if (ac>az){transform.Rotate(-az,0,0);}
-		if (ac<-az){transform.Rotate((az)/1f,0,0);}
+		if (ac<-az){transform.Rotate(az,0,0);}
 		
 		
 		
@@ -459,7 +457,7 @@ public class aaaa : MonoBehaviour {
     {
 
         // No turning in states 4, 5 and 6 (paw, attack, 6).
-        if (Ana.m_aaaa == 6 || Ana.m_aaaa == 4 || Ana.m_aaaa == 5 || Ana.m_aaaa == 6)
+        if (Ana.m_aaaa == 6 || Ana.m_aaaa == 4 || Ana.m_aaaa == 5)
         {
 
             return;
@@ -641,12 +639,7 @@ public class aaaa : MonoBehaviour {
 
 
         // Moves along the local forward axis. A negative hiz, as set in BtWalk, moves backward.
-        Vector3 avv = transform.position+transform.TransformDirection(Vector3.forward * ft);
-
-   
-
-
-        transform.position = avv;
+        transform.position = transform.position+transform.TransformDirection(Vector3.forward * ft);
 
 
 
@@ -867,23 +860,6 @@ public class aaaa : MonoBehaviour {
         }
 
 
-        if (Ana.fps_b)
-        {
-
-
-            // hiz *= 1 leaves the speed as it is.
-            if (Ana.saldiri_var_b == false)
-            {
-
-                hiz *=1;
-               
-
-
-            }
-
-
-        }
- 
 
     }
     void NotRun()
@@ -991,7 +967,7 @@ public class aaaa : MonoBehaviour {
                 Ana.saldiran_go.GetComponent<Rigidbody>().AddForce(Vector3.up * 1700f + transform.TransformDirection(Vector3.left * 10000f + Vector3.forward * 10000f));
 
                 // Random.RandomRange is the older name for Random.Range.
-                Ana.saldiran_go.GetComponent<Rigidbody>().AddTorque(new Vector3(Random.RandomRange(2800f, 8000f), Random.RandomRange(4000f, 40000f), Random.RandomRange(4600f, 22000f))); ;
+                Ana.saldiran_go.GetComponent<Rigidbody>().AddTorque(new Vector3(Random.RandomRange(2800f, 8000f), Random.RandomRange(4000f, 40000f), Random.RandomRange(4600f, 22000f)));
 
                 if (Ana.bloodEff_ps.isPlaying == false)
                 {

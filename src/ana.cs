@@ -1253,8 +1253,7 @@ public static class Ana
         //
         float yy = ss.y + t.SampleHeight(ss);
         //
-        Vector3 temp2 = new Vector3(vv.x, yy+0.0f, vv.y);
-        return temp2;
+        return new Vector3(vv.x, yy, vv.y);
     }
 
     /// <summary>
@@ -1391,7 +1390,7 @@ public static class Ana
         as_puan2.Play();
         select_gold+=1;
         float zzz = zehir_t / 0.016f;
-        float c = zzz * (float)a; uint b = (uint)c;
+        float c = zzz * a; uint b = (uint)c;
         if (b < 10) b = 10;
         b += 500;
         PuanAdd(b / 10);
@@ -1480,7 +1479,7 @@ public static class Ana
     public static void SetSound()
     {
         as_click1.volume = 0.4f*set_sound;
-        as_fly.volume = 0.8f * set_sound; ;
+        as_fly.volume = 0.8f * set_sound;
         as_run.volume = 0.1f * set_sound;
         as_aferin.volume = 0.3f * set_sound;
         as_star1.volume = 0.3f * set_sound;
@@ -1974,8 +1973,7 @@ public static class Ana
     }
     private static int Rand2()
     {
-        int i = UnityEngine.Random.Range(0, rek_toplam);
-        return i;
+        return UnityEngine.Random.Range(0, rek_toplam);
     }
     //------------------------------------------------------------------------------
 

@@ -91,7 +91,7 @@ public class goruntu_al_sc : MonoBehaviour {
                     // The camera is reparented to the player, so the offsets below are local. For
                     // example, (0, 14, 16) with pitch 26 and yaw 180 sits above and in front of
                     // the player, looking back down at it.
-                    Ana.play_cam.transform.parent = Ana.aaaa.transform.gameObject.transform;
+                    Ana.play_cam.transform.parent = Ana.aaaa.transform;
                     Ana.play_cam.transform.localPosition = new Vector3(cam_x, cam_y, cam_z);
                     Ana.play_cam.transform.localRotation = Quaternion.Euler(cam_rot_x, 180 + cam_rot_y, 0);
 

@@ -19,10 +19,7 @@ public class grafik_sets_sc : MonoBehaviour {
     public void Degisti()
     {
 
-        UISlider aa= gameObject.GetComponentInChildren<UISlider>();
-
-
-       Ana.set_grafik = aa.value;
+       Ana.set_grafik = gameObject.GetComponentInChildren<UISlider>().value;
 
        Ana.kalite_b = true;
 
