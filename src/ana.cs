@@ -134,7 +134,7 @@ public static class Ana
     public static bool ctrl_run_b;
     public static bool ctrl_zehir_b;
     public static bool ctrl_uc_b;
-    public static bool ctr_zoom_b;
+    public static bool ctrl_zoom_b;
     public static bool ctrl_walk_b;
     public static bool ctrl_creep_b;
     public static bool ctrl_paw_b;
@@ -1000,7 +1000,7 @@ public static class Ana
         ctrl_run_b = false;
         ctrl_zehir_b = false;
         ctrl_uc_b = false;
-        ctr_zoom_b = false;
+        ctrl_zoom_b = false;
         ctrl_fps_b = false;
         ctrl_attack_b = false;
         ctrl_paw_b = false;
@@ -1744,22 +1744,22 @@ public static class Ana
             // With no settings file, defaults are written and the reads are skipped. Any read
             // error (a missing key, for example) also falls back to the defaults.
             if (!ES2.Exists("data.dat")) { SetClr(); return; }
-            using (ES2Reader aria2Reader = ES2Reader.Create("data.dat"))
+            using (ES2Reader okuyucu = ES2Reader.Create("data.dat"))
             {
-                set_sound = aria2Reader.Read<float>("set_sound");
-                set_music = aria2Reader.Read<float>("set_music");
+                set_sound = okuyucu.Read<float>("set_sound");
+                set_music = okuyucu.Read<float>("set_music");
                 //
-                set_grafik = aria2Reader.Read<float>("set_grafik");
-                set_sensor = aria2Reader.Read<float>("set_sensor");
-                set_dil = aria2Reader.Read<int>("set_dil");
+                set_grafik = okuyucu.Read<float>("set_grafik");
+                set_sensor = okuyucu.Read<float>("set_sensor");
+                set_dil = okuyucu.Read<int>("set_dil");
                 //
-                set_tempo = aria2Reader.Read<int>("set_tempo");
-                set_cam = aria2Reader.Read<int>("set_cam");
+                set_tempo = okuyucu.Read<int>("set_tempo");
+                set_cam = okuyucu.Read<int>("set_cam");
                 //
-                select_gold = aria2Reader.Read<int>("select_gold");
-                select_m = aria2Reader.Read<int>("select_m");
-                select_i = aria2Reader.Read<int>("select_i");
-                set_rate = aria2Reader.Read<int>("set_rate");
+                select_gold = okuyucu.Read<int>("select_gold");
+                select_m = okuyucu.Read<int>("select_m");
+                select_i = okuyucu.Read<int>("select_i");
+                set_rate = okuyucu.Read<int>("set_rate");
                 //
                 
             }//using
@@ -1775,15 +1775,15 @@ public static class Ana
             // With no progress file, the saved progress is reset. A read error in any of the 40
             // entries also resets all progress.
             if (!ES2.Exists("datb.dat")) { SetLevClr(); return; }
-            using (ES2Reader aria2Reader = ES2Reader.Create("datb.dat"))
+            using (ES2Reader okuyucu = ES2Reader.Create("datb.dat"))
             {
-                last_lev_no = aria2Reader.Read<uint>("last_lev_no");
+                last_lev_no = okuyucu.Read<uint>("last_lev_no");
 
                 // Keys are "lev_stars" and "high_score" followed by the level index 0 to 39. These
                 // names must match SaveLevs.
                 for (uint i = 0; i < 40; i++) {
-                    levs[i].stars = aria2Reader.Read<int>("lev_stars" + i.ToString());
-                    levs[i].rekor_puan = aria2Reader.Read<uint>("high_score" + i.ToString());
+                    levs[i].stars = okuyucu.Read<int>("lev_stars" + i.ToString());
+                    levs[i].rekor_puan = okuyucu.Read<uint>("high_score" + i.ToString());
                 }
 
                 for (uint i = 0; i < 40; i++) {
@@ -1802,25 +1802,25 @@ public static class Ana
         try
         {
             // Rewrites all of data.dat, using the same keys InitSet reads.
-            using (ES2Writer aria2Writer = ES2Writer.Create("data.dat"))
+            using (ES2Writer yazici = ES2Writer.Create("data.dat"))
             {
-                aria2Writer.Write(set_sound, "set_sound");
-                aria2Writer.Write(set_music, "set_music");
-                aria2Writer.Write(set_grafik, "set_grafik");
-                aria2Writer.Write(set_sensor, "set_sensor");
+                yazici.Write(set_sound, "set_sound");
+                yazici.Write(set_music, "set_music");
+                yazici.Write(set_grafik, "set_grafik");
+                yazici.Write(set_sensor, "set_sensor");
                 //
-                aria2Writer.Write(set_dil, "set_dil");
+                yazici.Write(set_dil, "set_dil");
                 //
-                aria2Writer.Write(set_tempo, "set_tempo");
-                aria2Writer.Write(set_cam, "set_cam");
+                yazici.Write(set_tempo, "set_tempo");
+                yazici.Write(set_cam, "set_cam");
                 //
-                aria2Writer.Write(select_gold, "select_gold");
-                aria2Writer.Write(select_m, "select_m");
-                aria2Writer.Write(select_i, "select_i");
-                aria2Writer.Write(set_rate, "set_rate");
+                yazici.Write(select_gold, "select_gold");
+                yazici.Write(select_m, "select_m");
+                yazici.Write(select_i, "select_i");
+                yazici.Write(set_rate, "set_rate");
                 //
 
-                aria2Writer.Save();
+                yazici.Save();
             }
         }
         catch (Exception e) { Debug.Log(e.ToString()); }
@@ -1831,17 +1831,17 @@ public static class Ana
     {
         try
         {
-            using (ES2Writer aria2Writer = ES2Writer.Create("datb.dat"))
+            using (ES2Writer yazici = ES2Writer.Create("datb.dat"))
             {
-                aria2Writer.Write(last_lev_no, "last_lev_no");
+                yazici.Write(last_lev_no, "last_lev_no");
 
                 for (uint i = 0; i < 40; i++)
                 {
-                    aria2Writer.Write(levs[i].stars, "lev_stars" + i.ToString());
-                    aria2Writer.Write(levs[i].rekor_puan, "high_score" + i.ToString());
+                    yazici.Write(levs[i].stars, "lev_stars" + i.ToString());
+                    yazici.Write(levs[i].rekor_puan, "high_score" + i.ToString());
                 }
 
-                aria2Writer.Save();
+                yazici.Save();
             }
         }
         catch (Exception e)
@@ -1857,24 +1857,24 @@ public static class Ana
         {
             // Writes datb.dat with only last_lev_no, the current level's stars and score, and the
             // next level's lock flag. The other levels' keys are not written here.
-            using (ES2Writer aria2Writer = ES2Writer.Create("datb.dat"))
+            using (ES2Writer yazici = ES2Writer.Create("datb.dat"))
             {
-                aria2Writer.Write(last_lev_no, "last_lev_no");
+                yazici.Write(last_lev_no, "last_lev_no");
 
                 uint i = lev_i;
                 if (i == 39)
                 {
-                    aria2Writer.Write(levs[i].stars, "lev_stars" + i.ToString());
-                    aria2Writer.Write(levs[i].rekor_puan, "high_score" + i.ToString());
+                    yazici.Write(levs[i].stars, "lev_stars" + i.ToString());
+                    yazici.Write(levs[i].rekor_puan, "high_score" + i.ToString());
                 }
                 else
                 {
-                    aria2Writer.Write(levs[i].stars, "lev_stars" + i.ToString());
-                    aria2Writer.Write(levs[i].rekor_puan, "high_score" + i.ToString());
-                    aria2Writer.Write(levs[i + 1].lock_b, "lev_lock_b" + (i + 1).ToString());
+                    yazici.Write(levs[i].stars, "lev_stars" + i.ToString());
+                    yazici.Write(levs[i].rekor_puan, "high_score" + i.ToString());
+                    yazici.Write(levs[i + 1].lock_b, "lev_lock_b" + (i + 1).ToString());
                 }
 
-                aria2Writer.Save();
+                yazici.Save();
             }
         }
         catch (Exception e)
