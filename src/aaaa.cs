@@ -20,7 +20,7 @@ public class aaaa : MonoBehaviour {
     private float basoynat;
     private bool basoynatyon;
 	float yon;
-    private float c_fizikivme;
+    private float fps_kare_c;
 	private int came;
 
 	private Camera cam1;
@@ -280,12 +280,12 @@ public class aaaa : MonoBehaviour {
         fp_t  += Time.unscaledDeltaTime;
         fp_c++;
 
-        fp_3 = fp_c / fp_t;
+        fp_ort = fp_c / fp_t;
 
-        if (fp_3 < 26.5f)
+        if (fp_ort < 26.5f)
         {
             QualitySettings.shadowDistance = 0;
-        }else if (fp_3 > 28f)
+        }else if (fp_ort > 28f)
         {
             QualitySettings.shadowDistance = 120;
         }
@@ -294,7 +294,7 @@ public class aaaa : MonoBehaviour {
     }
     float fp_t;
     float fp_c;
-    float fp_3;
+    float fp_ort;
     bool fp_zgame_b;
 
     void Saldiri()
@@ -368,8 +368,8 @@ public class aaaa : MonoBehaviour {
 		// The short average refreshes about every 0.5 s; at 60 fps that is after roughly 30
 		// frames. The long average fpst refreshes every 10 s. Until the first refresh, fps and
 		// fpst are null.
-		if ((++c_fizikivme) >(0.5/Time.deltaTime)){
-			c_fizikivme=0;
+		if ((++fps_kare_c) >(0.5/Time.deltaTime)){
+			fps_kare_c=0;
 			fps=(1/(total/totalc)).ToString();
 			total=0;  totalc=0;
 		}
@@ -1232,22 +1232,22 @@ public class aaaa : MonoBehaviour {
 
         // Colliders are classified by the first two letters of their name. "aa" is appended so
         // names shorter than two characters do not break Substring.
-        string aa = col.collider.name+"aa";
+        string onek = col.collider.name+"aa";
 
-        aa = aa.Substring(0, 2);
-		if (aa=="ag"){
+        onek = onek.Substring(0, 2);
+		if (onek=="ag"){
 		}
         
         
-        else if (aa == "ka")
+        else if (onek == "ka")
         {
             col_stay_b = true;
         }
-        else if (aa == "od")
+        else if (onek == "od")
         {
             col_stay_b = true;
         }
-        else if (aa=="fi")
+        else if (onek=="fi")
         {
             // "fi" is passed to OnTriggerEnter, which only checks game_b.
             OnTriggerEnter(col.collider);
@@ -1269,22 +1269,22 @@ public class aaaa : MonoBehaviour {
         }
 
 
-        string aa = col.collider.name+"aa";
-        aa = aa.Substring(0, 2);
-        if (aa == "ag")
+        string onek = col.collider.name+"aa";
+        onek = onek.Substring(0, 2);
+        if (onek == "ag")
         {
         }
      
 
   
  
-        else if (aa == "ka")
+        else if (onek == "ka")
         {
             col_stay_b = true;
         }
 
 
-        else if (aa == "od")
+        else if (onek == "od")
         {
             col_stay_b = true;
         }
