@@ -239,36 +239,35 @@ public class takip_aaaa : MonoBehaviour
             transform.rotation = Quaternion.Euler(crot);
 
 
-            Vector3 newpos=new Vector3(), crot12 = new Vector3(), crot_22 = new Vector3();
+            Vector3 newpos=new Vector3(), oran = new Vector3(), fark = new Vector3();
             targetcampos = Ana.aaaa.transform.position + (Ana.aaaa.transform.TransformDirection
                 (Vector3.right * -5.5f + Vector3.up * 3.0f + Vector3.forward * -2.2f));
             newpos = transform.position;
-            crot_22.y = targetcampos.y - newpos.y;
-            crot_22.x = targetcampos.x - newpos.x;
-            crot_22.z = targetcampos.z - newpos.z;
+            fark.y = targetcampos.y - newpos.y;
+            fark.x = targetcampos.x - newpos.x;
+            fark.z = targetcampos.z - newpos.z;
 
-            crot12 = new Vector3();
-            crot12 = crot_22;
+            oran = fark;
             // Per-axis fraction is d^4*0.75 clamped to 0.05..0.15: d=0.6 gives 0.097; d above
             // about 0.67 gives 0.15.
-            crot12.x = Mathf.Pow(crot12.x, 4.0f);
-            crot12.y = Mathf.Pow(crot12.y, 4.0f);
-            crot12.z = Mathf.Pow(crot12.z, 4.0f);
+            oran.x = Mathf.Pow(oran.x, 4.0f);
+            oran.y = Mathf.Pow(oran.y, 4.0f);
+            oran.z = Mathf.Pow(oran.z, 4.0f);
 
-            crot12.x = Mathf.Abs(crot12.x);
-            crot12.y = Mathf.Abs(crot12.y);
-            crot12.z = Mathf.Abs(crot12.z);
-            crot12 *= 0.75f;
-            if (crot12.x > 0.15) crot12.x = 0.15f;
-            if (crot12.y > 0.15) crot12.y = 0.15f;
-            if (crot12.z > 0.15) crot12.z = 0.15f;
-            if (crot12.x < 0.05f) crot12.x = 0.05f;
-            if (crot12.y < 0.05f) crot12.y = 0.05f;
-            if (crot12.z < 0.05f) crot12.z = 0.05f;
-            crot_22.x *= crot12.x;
-            crot_22.y *= crot12.y;
-            crot_22.z *= crot12.z;
-            newpos += crot_22;
+            oran.x = Mathf.Abs(oran.x);
+            oran.y = Mathf.Abs(oran.y);
+            oran.z = Mathf.Abs(oran.z);
+            oran *= 0.75f;
+            if (oran.x > 0.15) oran.x = 0.15f;
+            if (oran.y > 0.15) oran.y = 0.15f;
+            if (oran.z > 0.15) oran.z = 0.15f;
+            if (oran.x < 0.05f) oran.x = 0.05f;
+            if (oran.y < 0.05f) oran.y = 0.05f;
+            if (oran.z < 0.05f) oran.z = 0.05f;
+            fark.x *= oran.x;
+            fark.y *= oran.y;
+            fark.z *= oran.z;
+            newpos += fark;
 
 
             transform.position = newpos;
@@ -410,64 +409,63 @@ public class takip_aaaa : MonoBehaviour
                 Ana.play_cam.fieldOfView = 60.0f;
             }
 
-            Vector3 newpos = new Vector3(), crot12 = new Vector3(), crot_22 = new Vector3();
+            Vector3 newpos = new Vector3(), oran = new Vector3(), fark = new Vector3();
 
             
             newpos = transform.position;
-            crot_22.y = targetcampos.y - newpos.y;
-            crot_22.x = targetcampos.x - newpos.x;
-            crot_22.z = targetcampos.z - newpos.z;
+            fark.y = targetcampos.y - newpos.y;
+            fark.x = targetcampos.x - newpos.x;
+            fark.z = targetcampos.z - newpos.z;
 
-            crot12 = new Vector3();
-            crot12 = crot_22;
-            crot12.x = Mathf.Pow(crot12.x, 4.0f);
-            crot12.y = Mathf.Pow(crot12.y, 4.0f);
-            crot12.z = Mathf.Pow(crot12.z, 4.0f);
+            oran = fark;
+            oran.x = Mathf.Pow(oran.x, 4.0f);
+            oran.y = Mathf.Pow(oran.y, 4.0f);
+            oran.z = Mathf.Pow(oran.z, 4.0f);
 
-            crot12.x = Mathf.Abs(crot12.x);
-            crot12.y = Mathf.Abs(crot12.y);
-            crot12.z = Mathf.Abs(crot12.z);
-            crot12 *= 0.75f;
-            if (crot12.x > 0.45f) crot12.x = 0.45f;
-            if (crot12.y > 0.45f) crot12.y = 0.45f;
-            if (crot12.z > 0.45f) crot12.z = 0.45f;
-            if (crot12.x < 0.05f) crot12.x = 0.05f;            
-            if (crot12.y < 0.05f) crot12.y = 0.05f;            
-            if (crot12.z < 0.05f) crot12.z = 0.05f;
+            oran.x = Mathf.Abs(oran.x);
+            oran.y = Mathf.Abs(oran.y);
+            oran.z = Mathf.Abs(oran.z);
+            oran *= 0.75f;
+            if (oran.x > 0.45f) oran.x = 0.45f;
+            if (oran.y > 0.45f) oran.y = 0.45f;
+            if (oran.z > 0.45f) oran.z = 0.45f;
+            if (oran.x < 0.05f) oran.x = 0.05f;            
+            if (oran.y < 0.05f) oran.y = 0.05f;            
+            if (oran.z < 0.05f) oran.z = 0.05f;
 
-            float deg1, deg2, deg3;
+            float mesafe1, mesafe2, mesafe3;
             // The fraction moved per axis is distance/12.5 times 0.15 (distance/2.5 for y),
             // floored at 0.05: dx=5 gives 0.06, dy=1 gives 0.06; 12.5 or more horizontally moves
             // 15%.
-            if (Mathf.Abs(crot_22.x) > 12.5f) deg1 = 1.0f;
-            else if (crot_22.x == 0.0f) deg1 = 0.0f;
-            else deg1 = Mathf.Abs(crot_22.x) / 12.5f;
+            if (Mathf.Abs(fark.x) > 12.5f) mesafe1 = 1.0f;
+            else if (fark.x == 0.0f) mesafe1 = 0.0f;
+            else mesafe1 = Mathf.Abs(fark.x) / 12.5f;
 
-            if (Mathf.Abs(crot_22.y) > 2.5f) deg2 = 1.0f;
-            else if (crot_22.y == 0.0f) deg2 = 0.0f;
-            else deg2 = Mathf.Abs(crot_22.y) / 2.5f;
+            if (Mathf.Abs(fark.y) > 2.5f) mesafe2 = 1.0f;
+            else if (fark.y == 0.0f) mesafe2 = 0.0f;
+            else mesafe2 = Mathf.Abs(fark.y) / 2.5f;
 
-            if (Mathf.Abs(crot_22.z) > 12.5f) deg3 = 1.0f;
-            else if (crot_22.z == 0.0f) deg3 = 0.0f;
-            else deg3 = Mathf.Abs(crot_22.z) / 12.5f;
+            if (Mathf.Abs(fark.z) > 12.5f) mesafe3 = 1.0f;
+            else if (fark.z == 0.0f) mesafe3 = 0.0f;
+            else mesafe3 = Mathf.Abs(fark.z) / 12.5f;
 
-            crot12.x = deg1 * 0.15f;
-            crot12.y = deg2 * 0.15f;
-            crot12.z = deg3 * 0.15f;
+            oran.x = mesafe1 * 0.15f;
+            oran.y = mesafe2 * 0.15f;
+            oran.z = mesafe3 * 0.15f;
 
-            if (crot12.x < 0.05f) crot12.x = 0.05f;
-            if (crot12.y < 0.05f) crot12.y = 0.05f;
-            if (crot12.z < 0.05f) crot12.z = 0.05f;
+            if (oran.x < 0.05f) oran.x = 0.05f;
+            if (oran.y < 0.05f) oran.y = 0.05f;
+            if (oran.z < 0.05f) oran.z = 0.05f;
 
             // In FPS or during the attack the full gap is added, so the camera snaps to the
             // target.
             if(!Ana.fps_b && !Ana.zehirdevrede_b)
             {
-                crot_22.x *= crot12.x;
-                crot_22.y *= crot12.y;
-                crot_22.z *= crot12.z;
+                fark.x *= oran.x;
+                fark.y *= oran.y;
+                fark.z *= oran.z;
             }
-            newpos += crot_22;
+            newpos += fark;
 
 
             transform.position = newpos;
